@@ -4,6 +4,11 @@ internal sealed class IntPtrValueNode : ValueNode
 {
 	private IntPtr storedValue;
 
+	public IntPtrValueNode()
+		: base(15)
+	{
+	}
+
 	public IntPtr GetValue()
 	{
 		return storedValue;

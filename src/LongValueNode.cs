@@ -4,6 +4,11 @@ internal sealed partial class LongValueNode : ValueNode
 {
 	private long storedValue;
 
+	public LongValueNode()
+		: base(22)
+	{
+	}
+
 	public LongValueNode(long value)
 		: this()
 	{

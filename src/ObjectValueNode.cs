@@ -2,6 +2,11 @@ internal sealed class ObjectValueNode : ValueNode
 {
 	private object storedValue;
 
+	public ObjectValueNode()
+		: base(17)
+	{
+	}
+
 	public object GetValue()
 	{
 		return storedValue;

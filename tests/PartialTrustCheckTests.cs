@@ -1,0 +1,10 @@
+using Xunit;
+
+public sealed class PartialTrustCheckTests
+{
+	[Fact]
+	public void FullyTrustedWithoutAllowPartiallyTrustedCallers()
+	{
+		Assert.False(PartialTrustCheck.IsPartiallyTrusted());
+	}
+}
