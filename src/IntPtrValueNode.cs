@@ -60,7 +60,7 @@ internal sealed class IntPtrValueNode : ValueNode
 			SetValue((IntPtr)(int)((Int16ValueNode)source).GetValue());
 			break;
 		case 26:
-			SetValue((IntPtr)(int)((UInt64ValueNode)source).GetValue());
+			SetValue((IntPtr)(long)((UInt64ValueNode)source).GetValue());
 			break;
 		case 19:
 			SetValue((IntPtr)(long)((CharValueNode)source).GetValue());

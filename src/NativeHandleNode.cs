@@ -22,6 +22,6 @@ internal sealed class NativeHandleNode : ValueNode
 
 	public override void SetBoxedValue(object value)
 	{
-		storedValue = new IntPtr(Convert.ToInt64(value));
+		storedValue = value is IntPtr ? (IntPtr)value : new IntPtr(Convert.ToInt64(value));
 	}
 }

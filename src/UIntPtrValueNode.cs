@@ -22,6 +22,6 @@ internal sealed class UIntPtrValueNode : ValueNode
 
 	public override void SetBoxedValue(object value)
 	{
-		storedValue = new UIntPtr(Convert.ToUInt64(value));
+		storedValue = value is UIntPtr ? (UIntPtr)value : new UIntPtr(Convert.ToUInt64(value));
 	}
 }

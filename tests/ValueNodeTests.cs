@@ -30,6 +30,8 @@ public sealed class ValueNodeTests
 		Assert.Equal((IntPtr)(-7), ((IntPtrValueNode)node.CopyFrom(new IntegerValueNode(-7))).GetValue());
 		Assert.Equal(new IntPtr(5000000000L), ((IntPtrValueNode)node.CopyFrom(new LongValueNode(5000000000L))).GetValue());
 		Assert.Equal((IntPtr)99, ((IntPtrValueNode)node.CopyFrom(new NativeHandleNode((IntPtr)99))).GetValue());
+		Assert.Equal((IntPtr)99, ((NativeHandleNode)new NativeHandleNode(IntPtr.Zero).CopyFrom(new NativeHandleNode((IntPtr)99))).GetValue());
+		Assert.Equal((UIntPtr)99, ((UIntPtrValueNode)new UIntPtrValueNode(UIntPtr.Zero).CopyFrom(new UIntPtrValueNode((UIntPtr)99))).GetValue());
 		Assert.Throws<ArgumentOutOfRangeException>(() => node.CopyFrom(new ByteValueNode(1)));
 	}
 
