@@ -48,22 +48,22 @@ internal sealed class IntPtrValueNode : ValueNode
 			SetValue(((IntPtrValueNode)source).GetValue());
 			break;
 		case 12:
-			SetValue((IntPtr)(int)((IntegerValueNode)source).GetValue());
+			SetValue((IntPtr)((IntegerValueNode)source).GetValue());
 			break;
 		case 16:
-			SetValue((IntPtr)(int)((UInt16ValueNode)source).GetValue());
+			SetValue((IntPtr)((UInt16ValueNode)source).GetValue());
 			break;
 		case 7:
 			SetValue((IntPtr)((UInt32ValueNode)source).GetValue());
 			break;
 		case 20:
-			SetValue((IntPtr)(int)((Int16ValueNode)source).GetValue());
+			SetValue((IntPtr)((Int16ValueNode)source).GetValue());
 			break;
 		case 26:
 			SetValue((IntPtr)(long)((UInt64ValueNode)source).GetValue());
 			break;
 		case 19:
-			SetValue((IntPtr)(long)((CharValueNode)source).GetValue());
+			SetValue((IntPtr)((CharValueNode)source).GetValue());
 			break;
 		case 22:
 			SetValue((IntPtr)((LongValueNode)source).GetValue());
@@ -75,20 +75,17 @@ internal sealed class IntPtrValueNode : ValueNode
 			SetValue((IntPtr)((ObjectValueNode)source).GetValue());
 			break;
 		case 24:
-			SetValue((IntPtr)(long)((UIntValueNode)source).GetValue());
+			SetValue((IntPtr)((UIntValueNode)source).GetValue());
 			break;
 		case 2:
-			SetValue(new IntPtr(Convert.ToInt64((object)((ObjectValueWrapper)source).GetValue())));
+			SetValue(new IntPtr(Convert.ToInt64(((ObjectValueWrapper)source).GetValue())));
 			break;
 		case 8:
-			SetValue((IntPtr)(long)((SByteValueNode)source).GetValue());
+			SetValue((IntPtr)((SByteValueNode)source).GetValue());
 			break;
 		case 4:
-		{
-			NativeHandleNode handleNode = (NativeHandleNode)source;
-			SetValue(handleNode.GetValue());
+			SetValue(((NativeHandleNode)source).GetValue());
 			break;
-		}
 		case 3:
 		case 5:
 		case 6:

@@ -66,25 +66,25 @@ internal sealed partial class LongValueNode : ValueNode
 		default:
 			throw new ArgumentOutOfRangeException();
 		case 14:
-			SetValue((long)Convert.ToByte(((ByteValueNode)source).GetValue()));
+			SetValue(((ByteValueNode)source).GetValue());
 			break;
 		case 12:
-			SetValue((long)((IntegerValueNode)source).GetValue());
+			SetValue(((IntegerValueNode)source).GetValue());
 			break;
 		case 16:
-			SetValue((long)((UInt16ValueNode)source).GetValue());
+			SetValue(((UInt16ValueNode)source).GetValue());
 			break;
 		case 7:
-			SetValue((long)((UInt32ValueNode)source).GetValue());
+			SetValue(((UInt32ValueNode)source).GetValue());
 			break;
 		case 20:
-			SetValue((long)((Int16ValueNode)source).GetValue());
+			SetValue(((Int16ValueNode)source).GetValue());
 			break;
 		case 26:
 			SetValue((long)((UInt64ValueNode)source).GetValue());
 			break;
 		case 19:
-			SetValue((long)((CharValueNode)source).GetValue());
+			SetValue(((CharValueNode)source).GetValue());
 			break;
 		case 22:
 			SetValue(((LongValueNode)source).GetValue());
@@ -93,22 +93,22 @@ internal sealed partial class LongValueNode : ValueNode
 			SetValue((long)((DoubleValueNode)source).GetValue());
 			break;
 		case 2:
-			SetValue(Convert.ToInt64((object)((ObjectValueWrapper)source).GetValue()));
+			SetValue(Convert.ToInt64(((ObjectValueWrapper)source).GetValue()));
 			break;
 		case 17:
 			SetValue(Convert.ToInt64(((ObjectValueNode)source).GetValue()));
 			break;
 		case 15:
-			SetValue((long)(IntPtr)((IntPtrValueNode)source).GetValue());
+			SetValue((long)((IntPtrValueNode)source).GetValue());
 			break;
 		case 6:
-			SetValue((long)(ulong)(UIntPtr)((UIntPtrValueNode)source).GetValue());
+			SetValue((long)(ulong)((UIntPtrValueNode)source).GetValue());
 			break;
 		case 24:
-			SetValue((long)((UIntValueNode)source).GetValue());
+			SetValue(((UIntValueNode)source).GetValue());
 			break;
 		case 8:
-			SetValue((long)((SByteValueNode)source).GetValue());
+			SetValue(((SByteValueNode)source).GetValue());
 			break;
 		case 3:
 		case 4:
