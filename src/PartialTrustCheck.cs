@@ -13,7 +13,6 @@ internal static class PartialTrustCheck
 
 	private static bool Evaluate()
 	{
-		bool result;
 		try
 		{
 			if (Environment.Version.Major < 4)
@@ -40,13 +39,12 @@ internal static class PartialTrustCheck
 					}
 				}
 			}
-			result = allowsPartialTrust;
+			return allowsPartialTrust;
 		}
 		catch
 		{
-			result = false;
+			return false;
 		}
-		return result;
 	}
 
 	public static bool IsPartiallyTrusted()
