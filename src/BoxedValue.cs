@@ -60,16 +60,16 @@ internal sealed class BoxedValue : ValueNode
 		case 10:
 		{
 			object value = ((BoxedValue)source).GetValue();
-			object obj = GetValue();
-			if (obj != null && value != null)
+			object current = GetValue();
+			if (current != null && value != null)
 			{
-				Type type = obj.GetType();
+				Type type = current.GetType();
 				if (!type.IsPrimitive && !type.IsEnum && type == value.GetType() && CanCopyFields(type))
 				{
 					FieldInfo[] fields = type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 					foreach (FieldInfo fieldInfo in fields)
 					{
-						fieldInfo.SetValue(obj, fieldInfo.GetValue(value));
+						fieldInfo.SetValue(current, fieldInfo.GetValue(value));
 					}
 					break;
 				}
